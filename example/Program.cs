@@ -31,6 +31,7 @@ namespace ElectronicTradingSystem.Booter.Updater
                 {
                     Console.WriteLine(UpdaterData.TipTitle);
                     Console.WriteLine(UpdaterData.UpdateErrorTip);
+                    Environment.ExitCode = 1;
                     return;
                 }
                 show.Infomation = name;
