@@ -22,7 +22,7 @@ namespace ElectronicTradingSystem.Booter.Updater
                 {
                     _instance = new UpdaterData();
                 }
-                return UpdaterData._instance;
+                return _instance;
             }
         }
 
